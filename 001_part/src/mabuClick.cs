@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// This component is empty, so adding it to an object changes nothing.
+/// </summary>
+public class mabuClick : MonoBehaviour {
+	
+}
