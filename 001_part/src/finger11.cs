@@ -22,6 +22,7 @@ public class finger11 : MonoBehaviour
 
 	public virtual void Start()
 	{
+		this.audioPlayScript = UnityEngine.GameObject.Find("Main Camera222");
 		if (StoryControl.playMode == "AUTO")
 		{
 			if (StoryControl.languageMode == "KOR")
@@ -46,7 +47,6 @@ public class finger11 : MonoBehaviour
 			UnityEngine.Object.Destroy(((Component)this).gameObject);
 			UnityEngine.GameObject.Find("princeBody").animation.Play("prince11_1");
 		}
-		this.audioPlayScript = UnityEngine.GameObject.Find("Main Camera222");
 	}
 
 	public virtual void Update()

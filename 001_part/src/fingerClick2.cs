@@ -20,9 +20,10 @@ public class fingerClick2 : UnityEngine.MonoBehaviour
         {
             // The sound plays at a fixed world point, not at the camera.
             AudioSource.PlayClipAtPoint(clickSound, new Vector3(0, 1, -45));
-            // story__2.Update sees "PLAY", resumes the narration of the current language once,
-            // then resets the flag.
+            // story__2.Update (story__13.Update on page 13) sees "PLAY", resumes the narration of
+            // the current language once, then resets the flag.
             story__2.pause_scene2 = "PLAY";
+            story__13.pause_scene13 = "PLAY";
             @event();
         }
     }

@@ -239,11 +239,10 @@ public class RecordAudio : MonoBehaviour {
 	private void Stop() { //Recording stop
 		//Score
 		float gradeTemp = (progressTime/10) - progress;
-		// Within 0.5 s either side is great and within 2 s is good. An exact 0, ±0.5 or ±2 matches
-		// neither range and grades bad.
-		if ((gradeTemp < 0.5 && gradeTemp > 0)|| (gradeTemp > -0.5 && gradeTemp < 0)) {
+		// Under 0.5 s off either way is great and under 2 s is good; 2 s or more is bad.
+		if ((gradeTemp < 0.5 && gradeTemp >= 0)|| (gradeTemp > -0.5 && gradeTemp < 0)) {
 			GameObject.Find("great").animation.Play("go_1");
-		}else if ((gradeTemp < 2 && gradeTemp > 0.5)|| (gradeTemp > -2 && gradeTemp < -0.5)) {
+		}else if ((gradeTemp < 2 && gradeTemp >= 0.5)|| (gradeTemp > -2 && gradeTemp <= -0.5)) {
 			GameObject.Find("good").animation.Play("go_1");
 		}else {
 			GameObject.Find("bad").animation.Play("go_1");
