@@ -10,7 +10,7 @@ using Xunit;
 /// Resets the host before each test and builds what a scene holds: the camera "Main Camera222" with
 /// playaudio, and the objects a script finds by name or holds in its fields.
 /// </summary>
-public abstract class GameTest
+public abstract class GameTest : IDisposable
 {
 	/// <summary>The screen point over the world origin, seen by the camera at z -10.</summary>
 	protected const float X = 320, Y = 480;
@@ -22,12 +22,20 @@ public abstract class GameTest
 		Scene("TOUCH", "KOR");
 	}
 
+	/// <summary>No script threw during the test.</summary>
+	public void Dispose()
+	{
+		NoFaults();
+	}
+
 	protected void Scene(string play, string language)
 	{
+		if (made.Count > 0) NoFaults();
 		Host.Reset();
 		made.Clear();
 		StoryControl.playMode = play;
 		StoryControl.languageMode = language;
+		StoryControl.sceneNum = 1;
 		var camera = Make("Main Camera222");
 		camera.transform.position = new Vector3(0, 0, -10);
 		Host.mainCamera = camera.AddComponent<Camera>();
@@ -43,6 +51,11 @@ public abstract class GameTest
 		g.AddComponent<AudioSource>().clip = new AudioClip { name = name };
 		g.SetActive(shown);
 		return made[name] = g;
+	}
+
+	protected void MakeAll(params string[] names)
+	{
+		foreach (var name in names) Make(name);
 	}
 
 	/// <summary>The object made under this name, or a new hidden one.</summary>

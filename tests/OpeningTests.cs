@@ -7,8 +7,7 @@ public class OpeningTests : GameTest
 	void Opening(string play, string language)
 	{
 		Scene(play, language);
-		foreach (var name in new[] { "curtainL", "curtainR", "arrowR", "touch" })
-			Make(name);
+		MakeAll("curtainL", "curtainR", "arrowR", "touch");
 		Obj("touch").AddComponent<GUITexture>();
 		Add<StoryControl>("StoryControl");
 	}

@@ -49,8 +49,7 @@ public class PageTests : GameTest
 	void Page(string page, string play, string language)
 	{
 		Scene(play, language);
-		foreach (var name in new[] { "arrowR", "GameObject1", "bg2_paticle", "hero", "mageBodyBig", "princeBody", "dog_sin_mage" })
-			Make(name);
+		MakeAll("arrowR", "GameObject1", "bg2_paticle", "hero", "mageBodyBig", "princeBody", "dog_sin_mage");
 		Add(page, "Astory");
 	}
 
