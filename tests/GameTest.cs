@@ -42,7 +42,7 @@ public abstract class GameTest : IDisposable
 		camera.AddComponent<playaudio>();
 	}
 
-	/// <summary>An object with an Animation, a Renderer and an AudioSource whose clip bears its name.</summary>
+	/// <summary>An object with an Animation, a Renderer and an AudioSource whose clip bears its name; hiding it is not logged.</summary>
 	protected GameObject Make(string name, bool shown = true)
 	{
 		var g = new GameObject(name);
@@ -50,6 +50,7 @@ public abstract class GameTest : IDisposable
 		g.AddComponent<Renderer>();
 		g.AddComponent<AudioSource>().clip = new AudioClip { name = name };
 		g.SetActive(shown);
+		if (!shown) Host.log.RemoveAt(Host.log.Count - 1);
 		return made[name] = g;
 	}
 
