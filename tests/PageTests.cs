@@ -34,9 +34,9 @@ public class PageTests : GameTest
 		{ "story__11", 11, 11, "level scene_12", "7", "7", "door2 shown@1" },
 		{ "story_11", 11, 0, "", "", "", "finger11 shown@2" },
 		{ "story__12", 12, 12, "level scene_13", "22", "22", "" },
-		{ "story_12", 12, 12, "level scene_13", "14,16,13.8,0", "14,16,13.8,1", "" },
+		{ "story_12", 12, 12, "level scene_13", "14,16,13.8,14", "14,16,13.8,14", "" },
 		{ "story__13", 13, 13, "level scene_14", "24", "26,23,23.5,16", "" },
-		{ "story_13", 13, 13, "level scene_14", "9,9,9,0", "9,9,9,1", "" },
+		{ "story_13", 13, 13, "level scene_14", "9", "9", "" },
 		{ "story___13", 13, 13, "level scene_14", "20", "20", "" },
 	};
 
@@ -70,8 +70,7 @@ public class PageTests : GameTest
 				foreach (var caption in captions)
 					if (caption == shown) At(caption + " shown", 1.02f);
 					else Assert.Equal(0, Count(caption + " shown"));
-				bool leavesFirst = play == "AUTO" && auto != "" && Time(auto, l) < 1;
-				Assert.Equal(l == 3 && !leavesFirst ? 1 : 0, Count("Main Camera222 gets Play " + clip));
+				Assert.Equal(l == 3 ? 1 : 0, Count("Main Camera222 gets Play " + clip));
 				if (play == "AUTO" && next != "") At(next, Time(auto, l));
 				if (play == "TOUCH" && arrow != "") At("arrowR animates arrowR_ani", Time(arrow, l));
 				Assert.Equal(play == "TOUCH" && arrow != "" ? 1 : 0, Count("arrowR animates arrowR_ani"));

@@ -20,9 +20,9 @@ public class story_12 : MonoBehaviour {
 		StoryControl.sceneNum = 12;
 		audioPlayScript = GameObject.Find ("Main Camera222");
 		
-		// Narration length in seconds per language. REC and any other mode keep timeset at 0, so
-		// the move-on check passes from the first frame.
+		// Narration length in seconds per language; REC takes the Korean length.
 		switch(StoryControl.languageMode){
+		case "REC" :
 		case "KOR" :
 			timeset = 14;
 			break;

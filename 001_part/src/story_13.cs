@@ -20,9 +20,9 @@ public class story_13 : MonoBehaviour {
 		StoryControl.sceneNum = 13;
 		audioPlayScript = GameObject.Find ("Main Camera222");
 
-		// All three languages use 9 s. REC and other modes keep timeset at 0, so the move-on check
-		// passes from the first frame.
+		// All three languages use 9 s; REC takes the Korean length.
 		switch(StoryControl.languageMode){
+		case "REC" :
 		case "KOR" :
 			timeset = 9;
 			break;
