@@ -45,6 +45,7 @@ public class QuizTests : GameTest
 	public void EachWordDroppedOnItsAreaLeadsToTheNextAndTheLastLiftsTheCurtain()
 	{
 		Words();
+		Drag(Area(2), 75, Area(2), 75);
 		Host.Press(250, 850);
 		Assert.Equal("HighlightTexture", Obj("word1").guiTexture.texture.name);
 		Assert.Equal(1, Count("sound dragSound"));
@@ -60,11 +61,14 @@ public class QuizTests : GameTest
 		Assert.Equal("HighlightTexture", Obj("AnswerAreaTwo").guiTexture.texture.name);
 		Assert.True(Obj("word1") == null && Obj("word2").active);
 		Run(0.1f);
+		Drag(Area(1), 75, Area(1), 75);
 		Drag(250, 850, Area(1), 75);
 		Assert.True(Obj("AnswerAreaTwo").guiTexture == null && Obj("word3").active);
 		Run(0.1f);
+		Drag(Area(4), 75, Area(4), 75);
 		Drag(250, 850, Area(4), 75);
 		Run(0.1f);
+		Drag(Area(3), 75, Area(3), 75);
 		Drag(250, 850, Area(3), 75);
 		Assert.Equal(4, Count("great animates drag_great"));
 		Assert.Equal(1, Count("curtan animates quiz_curtanUp"));
@@ -77,6 +81,7 @@ public class QuizTests : GameTest
 	public void DropsOutsideTheTestedAreasCostNothingAndEscapeQuits()
 	{
 		Words();
+		Drag(Area(1), 75, Area(1), 75);
 		Drag(250, 850, 320, 600);
 		Drag(320, 600, Area(2), 75);
 		Drag(250, 850, Area(1), 75);

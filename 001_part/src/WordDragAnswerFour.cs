@@ -41,6 +41,7 @@ public class WordDragAnswerFour : MonoBehaviour
 			gogo = "GG";
 			AudioSource.PlayClipAtPoint(dragSound, new Vector3(0, 1, -10));
 		}
+		bool dropped = Input.GetMouseButtonUp(0) && gogo == "GG";
 		if (Input.GetMouseButtonUp(0) && gogo == "GG") {
 			gogo = "HH";
 			transform.position = myCam.ScreenToViewportPoint(Input.mousePosition);
@@ -48,7 +49,7 @@ public class WordDragAnswerFour : MonoBehaviour
 		}
 		// The coroutine runs up to its first yield right away, so the great animation, curtain and
 		// sound start this frame.
-		if (gogo == "HH" && AnswerAreaThree.HitTest(Input.mousePosition) && Input.GetMouseButtonUp(0)) {
+		if (dropped && AnswerAreaThree.HitTest(Input.mousePosition) && Input.GetMouseButtonUp(0)) {
 			StartCoroutine_Auto(OnCorrectAnswer());
 			AnswerAreaThree.texture = HighlightTexture;
 		}

@@ -44,14 +44,15 @@ public class WordDragAnswerOne : MonoBehaviour
 		}
 		// On release the word is moved to the drop point. The GUITexture uses viewport coordinates
 		// (0..1), so the screen point is converted through myCam.
+		bool dropped = Input.GetMouseButtonUp(0) && gogo == "AA";
 		if (Input.GetMouseButtonUp(0) && gogo == "AA") {
 			gogo = "BB";
 			transform.position = myCam.ScreenToViewportPoint(Input.mousePosition);
 			guitexture.texture = HeldTexture;
 		}
-		// This runs in the same frame as the release above, so a drop is judged at once. Pressing
-		// and releasing anywhere while resting also reaches this check.
-		if (gogo == "BB") {
+		// This runs in the same frame as the release above, so a drop is judged at once. A press
+		// and release while resting is no drop and is not judged.
+		if (dropped) {
 			if (AnswerAreaOne.HitTest(Input.mousePosition) && Input.GetMouseButtonUp(0)) {
 				OnWrongAnswer();
 			}

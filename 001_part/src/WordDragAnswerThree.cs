@@ -40,13 +40,14 @@ public class WordDragAnswerThree : MonoBehaviour
 			gogo = "EE";
 			AudioSource.PlayClipAtPoint(dragSound, new Vector3(0, 1, -10));
 		}
+		bool dropped = Input.GetMouseButtonUp(0) && gogo == "EE";
 		if (Input.GetMouseButtonUp(0) && gogo == "EE") {
 			gogo = "FF";
 			transform.position = myCam.ScreenToViewportPoint(Input.mousePosition);
 			guitexture.texture = HeldTexture;
 		}
 		// Drops on areas one and two, already taken by earlier words, neither score nor react.
-		if (gogo == "FF") {
+		if (dropped) {
 			if (AnswerAreaThree.HitTest(Input.mousePosition) && Input.GetMouseButtonUp(0)) {
 				OnWrongAnswer();
 			}

@@ -40,12 +40,13 @@ public class WordDragAnswerTwo : MonoBehaviour
 			gogo = "CC";
 			AudioSource.PlayClipAtPoint(dragSound, new Vector3(0, 1, -10));
 		}
+		bool dropped = Input.GetMouseButtonUp(0) && gogo == "CC";
 		if (Input.GetMouseButtonUp(0) && gogo == "CC") {
 			gogo = "DD";
 			transform.position = myCam.ScreenToViewportPoint(Input.mousePosition);
 			guitexture.texture = HeldTexture;
 		}
-		if (gogo == "DD") {
+		if (dropped) {
 			if (AnswerAreaOne.HitTest(Input.mousePosition) && Input.GetMouseButtonUp(0)) {
 				OnCorrectAnswer();
 				AnswerAreaOne.texture = HighlightTexture;
