@@ -27,6 +27,7 @@ public class OpeningTests : GameTest
 		At("btn3 shown", 2.02f);
 		At("level scene_2", 17);
 		Assert.Equal(0, Count("say_1 shown") + Count("say_1_jap shown"));
+		Assert.Equal(1, Count("curtainL animates curtainOpen_L"));
 		Assert.Equal(1, main.bgm);
 	}
 
@@ -37,11 +38,13 @@ public class OpeningTests : GameTest
 		Run(3);
 		Assert.Equal(0, Count("curtainL animates curtainOpen_L"));
 		Host.Release(X, Y);
+		Host.Release(X, Y);
 		Run(20);
 		At("curtainL animates curtainOpen_L", 3.02f);
 		At("say_1 shown", 4.02f);
 		At("arrowR animates arrowR_ani", 20.02f);
 		Assert.Equal(1, Count("arrowR animates arrowR_ani"));
+		Assert.Equal(1, Count("curtainL animates curtainOpen_L"));
 		Assert.Null(Application.loadedLevelName);
 	}
 

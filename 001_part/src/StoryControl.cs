@@ -62,9 +62,9 @@ public class StoryControl : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        // && binds tighter than ||. Either a release in step 0 or AUTO mode in step 0 starts the
-        // scene, so AUTO needs no tap.
-        if (Input.GetMouseButtonUp(0) && step == 0 || playMode == "AUTO" && step == 0)
+        // Either a release in step 0 or AUTO mode in step 0 starts the scene, so AUTO needs no
+        // tap. It starts once: later frames and taps find startApp already "START".
+        if ((Input.GetMouseButtonUp(0) || playMode == "AUTO") && step == 0 && startApp != "START")
         {
             startApp = "START";
             StartCoroutine_Auto(testTT());
