@@ -118,6 +118,7 @@ public class MagicTests : GameTest
 		Assert.Equal("fingerOpa", Texture(auto));
 		At("SayKorean shown", 0.02f);
 		At("dogCube hidden", 1.52f);
+		Assert.Equal(1, Count("mageBody animates mage4_magic"));
 	}
 
 	[Fact]

@@ -28,7 +28,11 @@ public class touchDog5 : MonoBehaviour {
 				}
 			}
 		}
-		else StartCoroutine_Auto(particleMove());
+		else {
+			// AUTO starts the sequence once; disabling stops Update, and the coroutine goes on.
+			StartCoroutine_Auto(particleMove());
+			enabled = false;
+		}
 	}
 	public bool  isFocused ( Transform obj  ){
 		RaycastHit hit = new RaycastHit();

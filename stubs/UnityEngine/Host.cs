@@ -155,7 +155,7 @@ namespace UnityEngine
 
 		static bool Runs(MonoBehaviour b)
 		{
-			return !b.destroyed && b.gameObject.live;
+			return !b.destroyed && b.gameObject.live && b.enabled;
 		}
 
 		internal static void Wake(MonoBehaviour b)

@@ -214,6 +214,7 @@ namespace UnityEngine
 	public class MonoBehaviour : Component
 	{
 		internal bool awoken, started;
+		public bool enabled = true;
 
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
