@@ -52,7 +52,7 @@ public class Scene7Story : MonoBehaviour
 			// Per-language delay before pausing narration. REC and unknown modes pause right away.
 			if (StoryControl.languageMode == "KOR")
 			{
-				yield return new WaitForSeconds(60);
+				yield return new WaitForSeconds(6);
 			}
 			if (StoryControl.languageMode == "JAP")
 			{

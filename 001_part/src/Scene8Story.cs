@@ -47,7 +47,7 @@ public class Scene8Story : MonoBehaviour
 			// Per-language delay before pausing narration. REC and unknown modes pause right away.
 			if (StoryControl.languageMode == "KOR")
 			{
-				yield return new WaitForSeconds(60);
+				yield return new WaitForSeconds(6);
 			}
 			if (StoryControl.languageMode == "JAP")
 			{
