@@ -21,6 +21,7 @@ public class ArrowTests : GameTest
 		Add<quizPageArrow>("arrows");
 		Obj("nextScene").AddComponent<nextScene>();
 		StoryControl.sceneNum = 103;
+		Obj("arrow_L").SetActive(false);
 		Run(1.1f);
 		Host.Press(Right, Low);
 		Assert.True(Obj("arrow_R_push").active);
@@ -28,6 +29,7 @@ public class ArrowTests : GameTest
 		Assert.Equal(1, Count("sound cSound"));
 		Host.Release(Right, Low);
 		Assert.True(Obj("nextScene").active);
+		Assert.False(Obj("arrow_L").active);
 		Assert.Equal(1, quizPageArrow.xDubble);
 		Run(0.1f);
 		Assert.Equal("dragQuiz_4", Application.loadedLevelName);
@@ -60,6 +62,7 @@ public class ArrowTests : GameTest
 		Assert.True(Obj("arrow_L_push").active);
 		Host.Release(X, Y);
 		Assert.False(Obj("arrow_L_push").active || Obj("beforeScene").active);
+		Assert.True(Obj("arrow_L").active);
 		Host.Press(Right, Low);
 		Host.Release(Right, Low);
 		Assert.True(Obj("Free").active);

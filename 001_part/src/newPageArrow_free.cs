@@ -98,8 +98,10 @@ public class newPageArrow_free : MonoBehaviour {
 		}
 		
 		// Any release hides both pushed arrows, outside scene 21. A press that drifts off the
-		// arrow is cancelled this way.
+		// arrow is cancelled this way, and that arrow is shown again.
 		if(StoryControl.sceneNum != 21 && Input.GetMouseButtonUp(0)) {
+			if(xDubble == 0 && arrow_L_push.gameObject.active == true) arrow_L.gameObject.active = true;
+			if(xDubble == 0 && arrow_R_push.gameObject.active == true) arrow_R.gameObject.active = true;
 			arrow_L_push.gameObject.active = false;
 			arrow_R_push.gameObject.active = false;
 		}

@@ -52,11 +52,12 @@ public class quizPageArrow : MonoBehaviour {
 			}
 		}
 		
-		// On any release the left arrow comes back visible, even when the left arrow was never
-		// pressed.
+		// On any release the left arrow comes back visible only when it was pushed.
 		if(Input.GetMouseButtonUp(0)) {
-			arrow_L_push.gameObject.active = false;
-			arrow_L		.gameObject.active = true;
+			if(arrow_L_push.gameObject.active == true) {
+				arrow_L_push.gameObject.active = false;
+				arrow_L		.gameObject.active = true;
+			}
 			
 			// The right arrow comes back only when it was pushed, so one that is meant to be
 			// hidden stays hidden.
