@@ -27,6 +27,8 @@ public class StoryTwo : UnityEngine.MonoBehaviour
     {
         StoryControl.sceneNum = 2;
         audioPlayScript = GameObject.Find("Main Camera222");
+        // Static and kept across scene loads, so it is cleared before this scene uses it.
+        pause_scene2 = null;
         // The narration starts 1 s into the scene.
         yield return new WaitForSeconds(1);
         if (StoryControl.languageMode == "KOR")
