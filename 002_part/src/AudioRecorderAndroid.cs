@@ -87,9 +87,8 @@ public class AudioRecorderAndroid
 				onFailure( www.error );
 		}
 
-		// Checked even after an error, so a failed load may call onFailure and still reach this
-		// test.
-		if( www.audioClip )
+		// Checked only when there was no error, so a failed load calls onFailure alone.
+		else if( www.audioClip )
 		{
 			if( onSuccess != null )
 				onSuccess( www.GetAudioClip( false ) );

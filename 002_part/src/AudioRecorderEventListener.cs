@@ -6,10 +6,17 @@ public class AudioRecorderEventListener : MonoBehaviour
 
 	void Start()
 	{
-		// Handlers only log the path or error; they stay subscribed for the life of the static
-		// events.
+		// Handlers only log the path or error; they stay subscribed until this listener is
+		// destroyed.
 		AudioRecorderManager.audioRecorderDidFinish += audioRecorderDidFinish;
 		AudioRecorderManager.audioRecorderFailed += audioRecorderFailed;
+	}
+
+
+	void OnDestroy()
+	{
+		AudioRecorderManager.audioRecorderDidFinish -= audioRecorderDidFinish;
+		AudioRecorderManager.audioRecorderFailed -= audioRecorderFailed;
 	}
 
 
