@@ -132,6 +132,8 @@ public class RecordingTests : GameTest
 		Application.LoadLevel("scene_2");
 		Host.Frame();
 		Assert.True(android != null && ios != null && listener == null);
+		ios.SendMessage("audioRecorderFailedRecording", "after load");
+		Assert.Equal(0, Count("log audioRecorderFailed event: after load"));
 	}
 
 	[Fact]

@@ -195,6 +195,7 @@ namespace UnityEngine
 				var tree = g.tree.ToList();
 				foreach (var x in tree.Where(x => x.live).ToList())
 					foreach (var b in x.components.OfType<MonoBehaviour>().ToList()) Call(b, "OnDisable");
+				foreach (var b in tree.SelectMany(x => x.components.OfType<MonoBehaviour>()).Where(b => b.awoken).ToList()) Call(b, "OnDestroy");
 				g.transform.parent?.children.Remove(g.transform);
 				foreach (var x in tree)
 				{
@@ -206,6 +207,7 @@ namespace UnityEngine
 			else if (o is Component c)
 			{
 				if (c is MonoBehaviour b && c.gameObject.live) Call(b, "OnDisable");
+				if (c is MonoBehaviour w && w.awoken) Call(w, "OnDestroy");
 				c.destroyed = true;
 				c.gameObject.components.Remove(c);
 			}
