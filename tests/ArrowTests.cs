@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J4: the page arrows and nextScene.</summary>
+/// <summary>The page arrows and nextScene.</summary>
 public class ArrowTests : GameTest
 {
 	const float Left = 50, Right = 590, Low = 50;

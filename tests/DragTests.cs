@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J8: the drag props.</summary>
+/// <summary>The drag props.</summary>
 public class DragTests : GameTest
 {
 	/// <summary>The screen x over world x 2, at a distance of 10.</summary>

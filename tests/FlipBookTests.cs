@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J9: the flip-book idle animations.</summary>
+/// <summary>The flip-book idle animations.</summary>
 public class FlipBookTests : GameTest
 {
 	/// <summary>Each flip-book's texture changes: the time and the texture it shows from then on.</summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J7: the magic transformations.</summary>
+/// <summary>The magic transformations.</summary>
 public class MagicTests : GameTest
 {
 	/// <summary>The screen x over world x 2, in front of the camera.</summary>

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J10: scene motion, timers and the animation-event handlers the host sends.</summary>
+/// <summary>Scene motion, timers and the animation-event handlers the host sends.</summary>
 public class MotionTests : GameTest
 {
 	[Theory]

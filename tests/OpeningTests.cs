@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J1: the opening page, StoryControl.</summary>
+/// <summary>The opening page, StoryControl.</summary>
 public class OpeningTests : GameTest
 {
 	void Opening(string play, string language)

@@ -4,7 +4,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J2: the story page timelines.</summary>
+/// <summary>The story page timelines.</summary>
 public class PageTests : GameTest
 {
 	static readonly string[] Languages = { "KOR", "ENG", "JAP", "REC" };

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J3: narration that pauses for a tap on the finger prompt.</summary>
+/// <summary>Narration that pauses for a tap on the finger prompt.</summary>
 public class PauseTests : GameTest
 {
 	[Theory]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J11 to J14: the word drag quiz, the answer targets, the sorting card and the word book.</summary>
+/// <summary>The word drag quiz, the answer targets, the sorting card and the word book.</summary>
 public class QuizTests : GameTest
 {
 	/// <summary>The screen x of answer area 1 to 4, along the bottom edge at y 75.</summary>

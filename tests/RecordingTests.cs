@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J15 to J17: voice recording, recorded narration and the recorder's callbacks; J18: the web link.</summary>
+/// <summary>Voice recording, recorded narration and the recorder's callbacks, and the web link.</summary>
 public class RecordingTests : GameTest
 {
 	RecordAudio Recorder()

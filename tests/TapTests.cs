@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J5: props that answer a tap, and J6: the doors.</summary>
+/// <summary>Props that answer a tap, and the doors.</summary>
 public class TapTests : GameTest
 {
 	/// <summary>Each prop and what a tap on it does, its sound first.</summary>
