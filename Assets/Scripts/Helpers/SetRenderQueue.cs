@@ -1,17 +1,17 @@
-using IM = UnityEngine;
+using UnityEngine;
 
 /// <summary>
 /// Adds the ability to set the render queue for multiple materials that use a single renderer.
 /// </summary>
 
-[IM.AddComponentMenu("Rendering/SetRenderQueue")]
-public class SetRenderQueue : IM.MonoBehaviour
+[AddComponentMenu("Rendering/SetRenderQueue")]
+public class SetRenderQueue : MonoBehaviour
 {
-	[IM.SerializeField] protected int[] m_queues = new int[] { 3000 };
+	[SerializeField] protected int[] m_queues = new int[] { 3000 };
 
 	protected void Awake ()
 	{
-		var mats = GetComponent<IM.Renderer>().materials;
+		var mats = GetComponent<Renderer>().materials;
 		for (var i = 0; i < mats.Length && i < m_queues.Length; ++i)
 			mats[i].renderQueue = m_queues[i];
 	}
