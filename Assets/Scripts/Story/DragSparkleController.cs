@@ -26,7 +26,7 @@ public class DragSparkleController : MonoBehaviour
 	{
 		if (StoryControl.playMode == "AUTO")
 		{
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			UnityEngine.Object.Destroy(this.gameObject);
 		}
 		this.fingerObj = UnityEngine.GameObject.Find("fingerPlane");
 		UnityEngine.Color color = this.fingerObj.renderer.material.color;
@@ -40,12 +40,12 @@ public class DragSparkleController : MonoBehaviour
 
 	public virtual void Update()
 	{
-		UnityEngine.GameObject gameObject = UnityEngine.GameObject.Find("touchMeCube");
+		UnityEngine.GameObject cube = UnityEngine.GameObject.Find("touchMeCube");
 		// The cube slides left at 3 units per second only while its x lies between 3 and 8
 		// inclusive.
-		if (!(gameObject.transform.position.x > 8f || gameObject.transform.position.x < 3f))
+		if (!(cube.transform.position.x > 8f || cube.transform.position.x < 3f))
 		{
-			gameObject.transform.Translate(new Vector3(-3f, 0f, 0f) * Time.deltaTime);
+			cube.transform.Translate(new Vector3(-3f, 0f, 0f) * Time.deltaTime);
 		}
 		else
 		{
@@ -53,9 +53,9 @@ public class DragSparkleController : MonoBehaviour
 			// once more. After that, the finger texture is kept transparent every frame.
 			if (this.Step < 1)
 			{
-				Vector3 position = gameObject.transform.position;
+				Vector3 position = cube.transform.position;
 				position.x = 8f;
-				gameObject.transform.position = position;
+				cube.transform.position = position;
 				this.Step++;
 			}
 			else
@@ -66,33 +66,33 @@ public class DragSparkleController : MonoBehaviour
 			}
 		}
 		// Pointer position in world space at the finger plane's depth, used as the drag target.
-		Vector3 vector2 = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, (float)(-this.markZ)));
+		Vector3 mousePos = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, -this.markZ));
 		if (Input.GetMouseButtonDown(0) && this.isFocused(this.fingerObj.transform))
 		{
 			// The drag starts only when the press lands on the finger plane's collider.
 			this.moveMode = "ACTION";
-			Vector3 position3 = this.fingerPtcl.transform.position;
+			Vector3 position = this.fingerPtcl.transform.position;
 			// z -2 brings the sparkle forward while dragging, and z 10 moves it back on release.
-			position3.z = -2f;
-			this.fingerPtcl.transform.position = position3;
+			position.z = -2f;
+			this.fingerPtcl.transform.position = position;
 		}
 		if (Input.GetMouseButtonUp(0) && this.moveMode == "ACTION")
 		{
 			this.moveMode = "NORMAL";
-			Vector3 position5 = this.fingerPtcl.transform.position;
-			position5.z = 10f;
-			this.fingerPtcl.transform.position = position5;
+			Vector3 position = this.fingerPtcl.transform.position;
+			position.z = 10f;
+			this.fingerPtcl.transform.position = position;
 		}
 		if (this.moveMode == "ACTION")
 		{
-			this.fingerPtcl.transform.position = new Vector3(vector2.x, vector2.y, -2f);
+			this.fingerPtcl.transform.position = new Vector3(mousePos.x, mousePos.y, -2f);
 		}
 	}
 
 	public virtual bool isFocused(Transform obj)
 	{
 		RaycastHit raycastHit = default(RaycastHit);
-		bool result = default(bool);
+		bool result = false;
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		// Only the nearest hit counts, so an object in front hides the target. With no hit, the
 		// result is false.

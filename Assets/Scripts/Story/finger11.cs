@@ -27,15 +27,15 @@ public class finger11 : MonoBehaviour
 		{
 			if (StoryControl.languageMode == "KOR")
 			{
-				((Component)this.SayKorean).gameObject.active = true;
+				this.SayKorean.gameObject.active = true;
 			}
 			if (StoryControl.languageMode == "ENG")
 			{
-				((Component)this.SayEnglish).gameObject.active = true;
+				this.SayEnglish.gameObject.active = true;
 			}
 			if (StoryControl.languageMode == "JAP")
 			{
-				((Component)this.SayJapanese).gameObject.active = true;
+				this.SayJapanese.gameObject.active = true;
 			}
 			// oneShot keeps the recording from being requested more than once.
 			if (StoryControl.languageMode == "REC" && !this.oneShot)
@@ -44,37 +44,37 @@ public class finger11 : MonoBehaviour
 				this.oneShot = true;
 			}
 			// Destroy takes effect at the end of the frame, so the lines after it still run.
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			UnityEngine.Object.Destroy(this.gameObject);
 			UnityEngine.GameObject.Find("princeBody").animation.Play("prince11_1");
 		}
 	}
 
 	public virtual void Update()
 	{
-		Transform transform = UnityEngine.GameObject.Find("Main Camera222").transform;
+		Transform cam = UnityEngine.GameObject.Find("Main Camera222").transform;
 		// Only in touch mode, and only when the press hits this object's own collider.
 		if (StoryControl.playMode == "TOUCH" && Input.GetMouseButtonDown(0) && this.isFocused(this.transform))
 		{
 			// The sound plays at the camera so it is heard at full level.
-			AudioSource.PlayClipAtPoint(this.cSound, transform.position);
+			AudioSource.PlayClipAtPoint(this.cSound, cam.position);
 			if (StoryControl.languageMode == "KOR")
 			{
-				((Component)this.SayKorean).gameObject.active = true;
+				this.SayKorean.gameObject.active = true;
 			}
 			if (StoryControl.languageMode == "ENG")
 			{
-				((Component)this.SayEnglish).gameObject.active = true;
+				this.SayEnglish.gameObject.active = true;
 			}
 			if (StoryControl.languageMode == "JAP")
 			{
-				((Component)this.SayJapanese).gameObject.active = true;
+				this.SayJapanese.gameObject.active = true;
 			}
 			if (StoryControl.languageMode == "REC" && !this.oneShot)
 			{
 				this.audioPlayScript.SendMessage("Play", 11);
 				this.oneShot = true;
 			}
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			UnityEngine.Object.Destroy(this.gameObject);
 			UnityEngine.GameObject.Find("princeBody").animation.Play("prince11_1");
 		}
 	}
@@ -82,7 +82,7 @@ public class finger11 : MonoBehaviour
 	public virtual bool isFocused(Transform obj)
 	{
 		RaycastHit raycastHit = default(RaycastHit);
-		bool result = default(bool);
+		bool result = false;
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (UnityEngine.Physics.Raycast(ray, out raycastHit, float.PositiveInfinity))
 		{

@@ -9,9 +9,7 @@ public class shadowLocalPosition : UnityEngine.MonoBehaviour
         // Pins world Y every frame. X and Z keep following whatever moves the object.
         float yPos = -3.729156f;
         Vector3 current = this.transform.position;
-        float newY;
-        current.y = newY = yPos;
-        Vector3 newPosition;
-        this.transform.position = newPosition = current;
+        current.y = yPos;
+        this.transform.position = current;
     }
 }
