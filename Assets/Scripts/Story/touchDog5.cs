@@ -36,14 +36,14 @@ public class touchDog5 : MonoBehaviour {
 	}
 	public bool  isFocused ( Transform obj  ){
 		RaycastHit hit = new RaycastHit();
-		bool aa = false;
+		bool focused = false;
 		Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition); 
 		if (Physics.Raycast(ray, out hit, Mathf.Infinity)) {
 			// True only when the nearest collider hit belongs to obj itself; a hit on a child
 			// collider doesn't count.
-			aa = (hit.transform == obj);
+			focused = (hit.transform == obj);
 		}
-		return aa;
+		return focused;
 	}
 	public IEnumerator  particleMove (){
 		// The sequence runs only while the particle is inactive. It becomes active only after the

@@ -33,11 +33,11 @@ public class touchHorse5 : MonoBehaviour {
 	}
 	public bool  isFocused ( Transform obj  ){
 		RaycastHit hit = new RaycastHit();
-		bool aa = false;
+		bool focused = false;
 		Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 		if (Physics.Raycast (ray, out hit,  Mathf.Infinity)){
-			aa = (hit.transform == obj);
+			focused = (hit.transform == obj);
 		}
-		return aa;
+		return focused;
 	}
 }

@@ -127,12 +127,12 @@ aStep = 0;
 	public	virtual bool  isFocused (Transform obj)    
 	{    
 		RaycastHit hit = new RaycastHit();
-		bool returnObj = false;
+		bool focused = false;
 		Ray ray;
 		ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if (Physics.Raycast(ray, out hit, Mathf. Infinity))
-			returnObj = hit.transform==obj;
-		return returnObj;
+			focused = hit.transform==obj;
+		return focused;
 	}
 
 
