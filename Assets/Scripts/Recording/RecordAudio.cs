@@ -260,84 +260,83 @@ public class RecordAudio : MonoBehaviour {
 		
 		if (num == 1)
 		{
-			// The names match filename1 to filename20 used when recording.
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile1.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename1;
 		}
 		if (num == 2)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile2.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename2;
 		}
 		if (num == 3)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile3.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename3;
 		}
 		if (num == 4)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile4.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename4;
 		}
 		if (num == 5)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile5.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename5;
 		}
 		if (num == 6)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile6.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename6;
 		}
 		if (num == 7)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile7.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename7;
 		}
 		if (num == 8)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile8.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename8;
 		}
 		if (num == 9)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile9.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename9;
 		}
 		if (num == 10)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile10.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename10;
 		}
 		if (num == 11)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile11.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename11;
 		}
 		if (num == 12)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile12.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename12;
 		}
 		if (num == 13)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile13.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename13;
 		}
 		if (num == 14)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile14.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename14;
 		}
 		if (num == 15)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile15.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename15;
 		}
 		if (num == 16)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile16.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename16;
 		}
 		if (num == 17)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile17.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename17;
 		}
 		if (num == 18)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile18.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename18;
 		}
 		if (num == 19)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile19.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename19;
 		}
 		if (num == 20)
 		{
-			Soundpath = "file:///mnt/sdcard/"+"Duck_AudioFile20.wav";
+			Soundpath = "file:///mnt/sdcard/"+filename20;
 		}
 
 		Debug.Log("file : " + Soundpath);
