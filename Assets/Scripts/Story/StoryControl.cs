@@ -67,7 +67,7 @@ public class StoryControl : UnityEngine.MonoBehaviour
         if ((Input.GetMouseButtonUp(0) || playMode == "AUTO") && step == 0 && startApp != "START")
         {
             startApp = "START";
-            StartCoroutine_Auto(testTT());
+            StartCoroutine_Auto(openCurtains());
         }
         if (startApp == "START")
         {
@@ -104,7 +104,7 @@ public class StoryControl : UnityEngine.MonoBehaviour
         }
     }
 
-    public virtual System.Collections.IEnumerator testTT()
+    public virtual System.Collections.IEnumerator openCurtains()
     {
         GameObject.Find("curtainL").animation.Play("curtainOpen_L");
         GameObject.Find("curtainR").animation.Play("curtainOpen_R");
